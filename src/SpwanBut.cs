@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+
+public class SpwanBut : MonoBehaviour {
+
+public GameObject Replay;
+public GameObject flike;
+public GameObject Quit;
+
+	// Use this for initialization
+	void Start () {
+		StartCoroutine (spawnK ());
+	}
+
+	/// <summary>
+	/// Shows the three buttons one second after this object starts.
+	/// </summary>
+	IEnumerator spawnK(){
+		yield return new WaitForSeconds(1);
+		Replay.SetActive (true);
+		flike.SetActive (true);
+		Quit.SetActive (true);
+	}
+
+}
