@@ -4,9 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public static class Program {
-	public static GameObject Hidden (string name) => new GameObject (name) { activeSelf = false };
+	static GameObject Hidden (string name) => new GameObject (name) { activeSelf = false };
 
-	// Attaches a script, sets its fields and starts it.
 	public static T Started<T> (string name = "Script", Action<T> set = null) where T : MonoBehaviour, new () {
 		var script = new GameObject (name).AddComponent<T> ();
 		set?.Invoke (script);

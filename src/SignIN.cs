@@ -17,6 +17,10 @@ public class SignIN : MonoBehaviour {
 		SA_Singleton<GooglePlayConnection>.instance.connect();
 		
 	}
+
+	void OnDestroy () {
+		GooglePlayConnection.ActionConnectionResultReceived -= ActionConnectionResultReceived;
+	}
 	
 	void Update () {
 		

@@ -13,7 +13,6 @@ public class GooglePlayConnectionResult {
 
 public class GooglePlayConnection {
 	public static event Action<GooglePlayConnectionResult> ActionConnectionResultReceived;
-	// 0 is success; a caller may set a failure code.
 	public int resultCode;
 
 	public void connect () => ActionConnectionResultReceived?.Invoke (new GooglePlayConnectionResult { code = resultCode });

@@ -51,15 +51,14 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage (string methodName, object value = null) {
-			foreach (var component in components) {
-				var method = component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				method?.Invoke (component, value == null ? null : new [] { value });
-			}
+			foreach (var component in components)
+				component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (component, value == null ? null : new [] { value });
 		}
 	}
 
 	public static class Application {
 		public static void LoadLevel (string name) {
+			foreach (var o in GameObject.scene) o.SendMessage ("OnDestroy");
 			GameObject.scene.Clear ();
 			MonoBehaviour.waiting.Clear ();
 			Console.WriteLine ("Level loaded: " + name);

@@ -14,7 +14,7 @@ public class GameTests {
 		Application.LoadLevel ("Test");
 	}
 
-	void Printed (string text, bool expected = true) => Assert.Equal (expected, console.ToString ().Contains (text));
+	void Printed (string text, int times = 1) => Assert.Equal (times, console.ToString ().Split (text).Length - 1);
 
 	[Fact]
 	public void SplashShowsTextAt3sAndLoadsLevelAt7s () {
@@ -22,7 +22,7 @@ public class GameTests {
 		PassTime (3);
 		Assert.True (splash.LoadingText.activeSelf);
 		PassTime (3);
-		Printed ("Super Shadow", false);
+		Printed ("Super Shadow", 0);
 		PassTime (1);
 		Printed ("Super Shadow");
 	}
@@ -63,7 +63,7 @@ public class GameTests {
 		PlayerPrefs.SetInt ("HighScore", 7000);
 		Started<SendScoreToLB> ();
 		PassTime (1);
-		Printed ("Score updated on LB", false);
+		Printed ("Score updated on LB", 0);
 		PassTime (1);
 		Started<ShowLB> ().ShowUI ();
 		Printed ("[LEADERBOARD_ID_PLACEHOLDER, 7000]");
@@ -80,6 +80,7 @@ public class GameTests {
 		Started<SignIN> ();
 		Printed ("Connected!");
 		SA_Singleton<GooglePlayConnection>.instance.resultCode = 7;
+		Application.LoadLevel ("Test");
 		Started<SignIN> ();
 		Printed ("failed with code: 7");
 	}
@@ -96,7 +97,7 @@ public class GameTests {
 	[Fact]
 	public void QuitGameNeedsTheClick () {
 		Started<ExitGame> ().QuitGame ();
-		Printed ("Quitting", false);
+		Printed ("Quitting", 0);
 		Input.mouseButtonUp = 0;
 		Started<ExitGame> ().QuitGame ();
 		Printed ("Quitting");
@@ -105,7 +106,7 @@ public class GameTests {
 	[Fact]
 	public void ExitGameNeedsEscape () {
 		Started<exitgame> ().ExitGame ();
-		Printed ("Quitting", false);
+		Printed ("Quitting", 0);
 		Input.keyDown = KeyCode.Escape;
 		Started<exitgame> ().ExitGame ();
 		Printed ("Quitting");
