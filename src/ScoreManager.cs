@@ -48,6 +48,6 @@ public class Scoremanager : MonoBehaviour {
 	}
 
 	void Highscoretext () {
-		HscoreText.text = "Best -" + PlayerPrefs.GetInt("HighScore",Highscore)+ "";
+		HscoreText.text = "Best -" + PlayerPrefs.GetInt("HighScore",Highscore);
 	}
 }

@@ -7,7 +7,7 @@ public class SignIN : MonoBehaviour {
 		if(result.IsSuccess) {
 			Debug.Log("Connected!");
 		} else {
-			Debug.Log("Cnnection failed with code: " + result.code.ToString());
+			Debug.Log("Cnnection failed with code: " + result.code);
 		}
 	}
 
