@@ -27,7 +27,7 @@ public static class Program {
 
 	public static void Touch (Collider2D other) => Started<ScoreGen> ("Pickup").gameObject.SendMessage ("OnTriggerEnter2D", other);
 
-	public static SpwanBut Buttons () => Started<SpwanBut> (set: s => {
+	public static SpawnBut Buttons () => Started<SpawnBut> (set: s => {
 		s.Replay = Hidden ("Replay");
 		s.flike = Hidden ("like");
 		s.Quit = Hidden ("Quit");

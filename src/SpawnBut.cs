@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class SpwanBut : MonoBehaviour {
+public class SpawnBut : MonoBehaviour {
 
 public GameObject Replay;
 public GameObject flike;
@@ -9,13 +9,13 @@ public GameObject Quit;
 
 	// Use this for initialization
 	void Start () {
-		StartCoroutine (spawnK ());
+		StartCoroutine (spawnButtons ());
 	}
 
 	/// <summary>
 	/// Shows the three buttons one second after this object starts.
 	/// </summary>
-	IEnumerator spawnK(){
+	IEnumerator spawnButtons(){
 		yield return new WaitForSeconds(1);
 		Replay.SetActive (true);
 		flike.SetActive (true);
