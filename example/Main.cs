@@ -1,4 +1,4 @@
-// The start: does the engine's part, playing the game's scenes with the scripts of src/.
+// The start: does the engine's part, playing the game's scenes with the real scripts.
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -30,7 +30,7 @@ namespace UnityEngine {
 			now = end;
 		}
 
-		public static void Destroy (GameObject target) => GameObject.scene.Remove (target);
+		public static void Destroy (GameObject target) { target.SendMessage ("OnDestroy"); GameObject.scene.Remove (target); }
 	}
 
 	public class GameObject {
@@ -58,8 +58,7 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static void LoadLevel (string name) {
-			foreach (var o in GameObject.scene) o.SendMessage ("OnDestroy");
-			GameObject.scene.Clear ();
+			foreach (var o in GameObject.scene.ToArray ()) MonoBehaviour.Destroy (o);
 			MonoBehaviour.waiting.Clear ();
 			Console.WriteLine ("Level loaded: " + name);
 		}

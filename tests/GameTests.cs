@@ -5,7 +5,7 @@ using Xunit;
 using static Program;
 using static UnityEngine.MonoBehaviour;
 
-// One class, as the tests share the stand-ins' state.
+// One class: the tests share the stand-ins' state.
 public class GameTests {
 	readonly StringWriter console = new ();
 
